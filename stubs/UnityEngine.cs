@@ -35,4 +35,23 @@ namespace UnityEngine
 
         public static LogCallback logMessageReceived;
     }
+
+    public struct Rect
+    {
+    }
+
+    public class GUIContent
+    {
+        public string text;
+    }
+
+    public static class GUI
+    {
+        public static string clicked;
+
+        public static bool Button(Rect position, GUIContent content)
+        {
+            return content.text == clicked;
+        }
+    }
 }

@@ -66,4 +66,16 @@ public class GameDebugTests : BuglyCallback
     {
         Assert.Equal(Dump(GameDebug.WriteMethod).Length.ToString(), logged);
     }
+
+    [Fact]
+    public void DrawerRunsMethodOfClickedField()
+    {
+        var drawer = new DebugButtonDrawer { fieldInfo = typeof(GameDebug).GetField("Count") };
+        GUI.clicked = "GC";
+        drawer.OnGUI(new Rect(), null, new GUIContent { text = "Count" });
+        Assert.Null(logged);
+        GUI.clicked = "Count";
+        drawer.OnGUI(new Rect(), null, new GUIContent { text = "Count" });
+        Assert.NotNull(logged);
+    }
 }
