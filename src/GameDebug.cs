@@ -57,11 +57,9 @@ public class GameDebug : MonoBehaviour
     {
         lock (_instances)
         {
-            // Target is read separately from IsAlive, so a collection in between can yield a null
-            // entry.
             var objs = _instances
-                .Where(t => t.IsAlive)
                 .Select(t => t.Target)
+                .Where(t => t != null)
                 .ToArray();
 
             var infos = objs.Select(obj =>
@@ -71,6 +69,7 @@ public class GameDebug : MonoBehaviour
             infos.Sort();
             // The file name is only the current millisecond (0 to 999), so a later dump can
             // overwrite an earlier one.
+            Directory.CreateDirectory("d:/My Documents/Downloads/temp/");
             File.WriteAllLines("d:/My Documents/Downloads/temp/" + DateTime.Now.Millisecond, infos.ToArray());
         }
     }
@@ -86,10 +85,11 @@ public class GameDebug : MonoBehaviour
 
             Debug.Log(_instances.Count);
 
-            var infos = _instances.Select(obj =>
-                string.Format("type={0},content={1}", obj.Target.GetType().FullName, obj.Target))
+            var infos = _instances.Select(t => t.Target).Where(obj => obj != null).Select(obj =>
+                string.Format("type={0},content={1}", obj.GetType().FullName, obj))
                 .ToList();
             infos.Sort();
+            Directory.CreateDirectory("d:/My Documents/Downloads/temp/");
             File.WriteAllLines("d:/My Documents/Downloads/temp/" + DateTime.Now.Millisecond, infos.ToArray());
         }
     }

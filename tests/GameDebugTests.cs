@@ -28,7 +28,8 @@ public class GameDebugTests : BuglyCallback
 
     static string[] Dump(Action method)
     {
-        var dir = Directory.CreateDirectory("d:/My Documents/Downloads/temp");
+        Directory.SetCurrentDirectory(Directory.CreateTempSubdirectory().FullName);
+        var dir = new DirectoryInfo("d:/My Documents/Downloads/temp");
         GameDebug.Add("a");
         var kept = new Neutrino();
         Drop();
